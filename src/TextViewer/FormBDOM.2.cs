@@ -210,9 +210,9 @@ namespace Gartalia.TextViewer
                                 msg += " in node " + e.Exception.SourceNode.Description;
                             }
 
-                            // Critical document errors are logged as warnings without a message
-                            // box. A single summary box follows if no document results.
-                            if (e.Severity == SeverityType.Critical)
+                            // Error-severity document errors are logged as warnings without a
+                            // message box. A single summary box follows if no document results.
+                            if (e.Severity == SeverityType.Error)
                             {
                                 ReportWarning(msg);
                             }

@@ -13,7 +13,7 @@ namespace Gartalia.TextViewer
         /// <summary>
         /// Schemaset
         /// </summary>
-        private TextDOM.TextSchemaSet tss;
+        private TextDOM.TextSchemaSet tss = new();
 
         /// <summary>
         /// True if schemas are successfully loaded

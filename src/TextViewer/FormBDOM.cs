@@ -245,9 +245,9 @@ namespace Gartalia.TextViewer
         /// <param name="e"></param>
         private void ViewerControl_TextError(object? sender, TextEventArgs e)
         {
-            // Only Critical shows a message box. Warning and Info go to the log only, and any
+            // Only Error shows a message box. Warning and Info go to the log only, and any
             // other severity is ignored here.
-            if (e.Severity == SeverityType.Critical)
+            if (e.Severity == SeverityType.Error)
             {
                 ReportError(e.Exception.Message);
             }
@@ -298,7 +298,7 @@ namespace Gartalia.TextViewer
         {
             // UseShellExecute must be true on .NET 6 to open a folder or URL through the shell,
             // because the default there is false.
-            _ = Process.Start(new ProcessStartInfo(FileManager.GetFolder(FileLocation.LOC_BINSCHEMAS)) { UseShellExecute = true });
+            _ = Process.Start(new ProcessStartInfo(FileManager.GetFolder(FileLocation.LOC_TEXTSCHEMAS)) { UseShellExecute = true });
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace Gartalia.TextViewer
                     return;
                 }
 
-                // Critical errors are logged quietly, one by one, and the log is then opened once
+                // Errors are logged quietly, one by one, and the log is then opened once
                 // instead of showing a message box per error.
                 if (ShowSchemaErrors())
                 {
@@ -400,7 +400,7 @@ namespace Gartalia.TextViewer
         /// </summary>
         private bool ShowSchemaErrors()
         {
-            // True only when at least one Critical entry exists. Warnings and Info never set it.
+            // True only when at least one Error entry exists. Warnings and Info never set it.
             bool hasStructuralErrors = false;
 
             foreach (var entry in tss.SchemaErrors)
@@ -428,7 +428,7 @@ namespace Gartalia.TextViewer
                         {
                             ReportWarning(msg);
                         }
-                        else if (e.Severity == SeverityType.Critical)
+                        else if (e.Severity == SeverityType.Error)
                         {
                             ReportErrorQuiet(msg);
                             hasStructuralErrors = true;
