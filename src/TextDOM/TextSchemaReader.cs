@@ -35,6 +35,8 @@ namespace Gartalia.TextDOM
 
         private HashSet<string> includedFiles;
 
+        private int startLine;
+
         /// <summary>Reads the schema from the text and checks it.</summary>
         public void Parse(TextReader trd, TextSchema bs, TextValidationEventHandler handler)
         {
@@ -137,6 +139,7 @@ namespace Gartalia.TextDOM
                     if (apply)
                     {
                         schema.StartName = start;
+                        startLine = line;
                     }
                     break;
                 default:
@@ -337,7 +340,7 @@ namespace Gartalia.TextDOM
             {
                 if (!schema.Rules.TryGetValue(schema.StartName, out schema.Start))
                 {
-                    Report("START names no rule: \"" + schema.StartName + "\"", -1, null);
+                    Report("START names no rule: \"" + schema.StartName + "\"", startLine, null);
                 }
             }
             else

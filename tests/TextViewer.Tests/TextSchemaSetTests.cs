@@ -56,7 +56,7 @@ namespace Gartalia.Tests
         [InlineData("START a;\na = \"x;", 2, "a", "Syntax error: the text is not closed")]
         [InlineData("START a;\na <TT_FAST> = 'x';", 2, "a", "Unknown rule flag")]
         [InlineData("START a;\na = 'x';\na = 'y';", 3, "a", "defined twice")]
-        [InlineData("START b;\na = 'x';", -1, null, "START names no rule")]
+        [InlineData("VERSION \"1\";\nSTART b;\na = 'x';", 2, null, "START names no rule")]
         [InlineData("a = 'x';", -1, null, "No start rule")]
         [InlineData("START a;\na <TT_TERMINAL> = 'x', b;\nb = 'y';", 2, "a", "TT_TERMINAL rule may hold only")]
         [InlineData("START a;\na = ['-'], a, 'x' | 'y';", 2, "a", "Left recursion")]
