@@ -115,12 +115,7 @@ namespace Gartalia.TextDOM
 
         private bool MatchRule(TextSchemaObject rule, ref int pos, List<TextNode> nodes, bool terminal)
         {
-            if (!terminal)
-            {
-                // The node starts at its first token, not at the white space before it.
-                pos = Skip(pos);
-            }
-
+            // MatchOnce has skipped to the first token already, so the node starts there.
             bool inTerminal = terminal || rule.RuleFlags.HasFlag(TextRuleFlags.TT_TERMINAL);
             int start = pos;
             var children = new List<TextNode>();
