@@ -61,6 +61,18 @@ namespace Gartalia.Tests
         }
 
         [Fact]
+        public void AnIniEntryEndsOnItsOwnLineEvenWhenItsValueIsEmpty()
+        {
+            var empty = Shipped().LoadDocumentAs(TextSchemaSetTests.WriteFile("[s]\na=\n[t]\nc=2\n", ".txt"), "text/x-ini").RootNode;
+            var spaced = Shipped().LoadDocumentAs(TextSchemaSetTests.WriteFile("[s]\r\na =\r\nb = 1\r\n", ".txt"), "text/x-ini").RootNode;
+
+            Assert.Equal("ini(section(header entry(key '=' value)) section(header entry(key '=' value)))", Tree(empty));
+            Assert.Equal(new[] { "[t]", "" }, new[] { empty.ChildNodes[1].ChildNodes[0].Content, empty.ChildNodes[0].ChildNodes[1].ChildNodes[2].Content });
+            Assert.Equal("ini(section(header entry(key '=' value) entry(key '=' value)))", Tree(spaced));
+            Assert.Equal(new[] { "", "1" }, spaced.ChildNodes[0].ChildNodes.Skip(1).Select(e => e.ChildNodes[2].Content));
+        }
+
+        [Fact]
         public void AFailedParseReportsTheFarthestPositionForEachDefinitionTried()
         {
             var tss = Shipped();

@@ -1,10 +1,17 @@
+using System.Reflection;
 using Gartalia.TextViewer;
 
 namespace Gartalia.Tests
 {
     /// <summary>The main window's jobs on a loaded document, and the error log they report to.</summary>
-    public class ViewerTests
+    public class ViewerTests : IDisposable
     {
+        /// <summary>A shown FormBDOM stays subscribed to the shared error log after it is disposed; the next test starts without it.</summary>
+        public void Dispose()
+        {
+            typeof(ErrorLog).GetField(nameof(ErrorLog.OnSeverityChanged), BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(ViewerUtil.errorLog, null);
+        }
+
         [Fact]
         public void ErrorLogKeepsEachEntryAndRaisesItWithItsStatusIcon()
         {
@@ -46,6 +53,26 @@ namespace Gartalia.Tests
 
                 Assert.True(viewer.Find("ok"));
                 Assert.Equal(21, box.SelectionStart);
+            }
+        }
+
+        [Fact]
+        public void CloseEmptiesTheViewerAndDisablesTheDocumentCommands()
+        {
+            using (var form = new FormBDOM())
+            {
+                form.Show();
+                Ui.Call(form, "LoadSchemas");
+                Assert.True((bool)Ui.Call(form, "LoadData", TextSchemaSetTests.WriteFile("a,b\n", ".csv"), null));
+                var commands = new[] { "findBytesToolStripMenuItem", "goToLineToolStripMenuItem", "saveSelectionToolStripMenuItem", "closeDocumentToolStripMenuItem" }.Select(name => Ui.Get<ToolStripMenuItem>(form, name)).ToList();
+                Assert.All(commands, item => Assert.True(item.Enabled));
+
+                Ui.Call(form, "CloseDocumentToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                var viewer = Ui.Get<ViewerControl>(form, "viewerControl");
+                Assert.Empty(Ui.Get<TreeView>(viewer, "treeBDOM").Nodes);
+                Assert.Equal("", Ui.Get<TextBox>(viewer, "textBox").Text);
+                Assert.All(commands, item => Assert.False(item.Enabled));
             }
         }
 
