@@ -17,7 +17,6 @@ namespace Gartalia.Tests
         public void LoadSchemasReadsTheShippedDefinitionsWithTheirInclude()
         {
             var tss = new TextSchemaSet();
-            tss.ClearErrors();
 
             Assert.Equal(2, tss.LoadSchemas());
             Assert.Empty(tss.SchemaErrors);
