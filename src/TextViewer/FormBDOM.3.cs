@@ -68,7 +68,7 @@ namespace Gartalia.TextViewer
             if (argv.Length >= 2)
             {
                 m_fileName = argv[1];
-                openFileDialog.InitialDirectory = m_fileName;
+                openFileDialog.InitialDirectory = Path.GetDirectoryName(m_fileName) ?? "";
                 _ = LoadData(m_fileName, null);
             }
             else

@@ -45,7 +45,7 @@ namespace Gartalia.TextViewer
         public void SetContent(TextNode rn, string filename)
         {
             // Old content is cleared first, so on a read failure the control stays empty with
-            // RootNode null.
+            // RootNode null, and the failure is reported through TextError.
             Clear();
             RootNode = rn;
             if (RootNode != null)
@@ -56,9 +56,10 @@ namespace Gartalia.TextViewer
                         m_store = sr.ReadToEnd();
                 }
 
-                catch (Exception)
+                catch (Exception ex)
                 {
                     RootNode = null;
+                    ReportError("Cannot read file: " + ex.Message);
                     return;
                 }
 
