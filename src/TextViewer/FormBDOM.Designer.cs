@@ -33,7 +33,7 @@ namespace Gartalia.TextViewer
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.lStatus = new System.Windows.Forms.ToolStripStatusLabel();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.fileToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeDocumentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,7 +48,7 @@ namespace Gartalia.TextViewer
             this.findNextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.goToLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.fIndSelectedByteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.findSelectedByteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.expandTreeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openSchemaFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,19 +96,19 @@ namespace Gartalia.TextViewer
             //
             // menuStrip1
             //
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fileToolStripMenuItem1, this.findToolStripMenuItem, this.viewToolStripMenuItem, this.toolsToolStripMenuItem, this.helpToolStripMenuItem });
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fileToolStripMenuItem, this.findToolStripMenuItem, this.viewToolStripMenuItem, this.toolsToolStripMenuItem, this.helpToolStripMenuItem });
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1093, 24);
             this.menuStrip1.TabIndex = 3;
             this.menuStrip1.Text = "menuStrip1";
             //
-            // fileToolStripMenuItem1
+            // fileToolStripMenuItem
             //
-            this.fileToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.openToolStripMenuItem, this.openAsToolStripMenuItem, this.closeDocumentToolStripMenuItem, this.toolStripSeparator3, this.saveSelectionToolStripMenuItem, this.toolStripSeparator4, this.viewErrorLogToolStripMenuItem, this.toolStripSeparator5, this.exitToolStripMenuItem });
-            this.fileToolStripMenuItem1.Name = "fileToolStripMenuItem1";
-            this.fileToolStripMenuItem1.Size = new System.Drawing.Size(37, 20);
-            this.fileToolStripMenuItem1.Text = "File";
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.openToolStripMenuItem, this.openAsToolStripMenuItem, this.closeDocumentToolStripMenuItem, this.toolStripSeparator3, this.saveSelectionToolStripMenuItem, this.toolStripSeparator4, this.viewErrorLogToolStripMenuItem, this.toolStripSeparator5, this.exitToolStripMenuItem });
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.fileToolStripMenuItem.Text = "File";
             //
             // openToolStripMenuItem
             //
@@ -206,19 +206,19 @@ namespace Gartalia.TextViewer
             //
             // viewToolStripMenuItem
             //
-            this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fIndSelectedByteToolStripMenuItem, this.expandTreeToolStripMenuItem });
+            this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.findSelectedByteToolStripMenuItem, this.expandTreeToolStripMenuItem });
             this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
             this.viewToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
             this.viewToolStripMenuItem.Text = "View";
             //
-            // fIndSelectedByteToolStripMenuItem
+            // findSelectedByteToolStripMenuItem
             //
-            this.fIndSelectedByteToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("fIndSelectedByteToolStripMenuItem.Image");
-            this.fIndSelectedByteToolStripMenuItem.Name = "fIndSelectedByteToolStripMenuItem";
-            this.fIndSelectedByteToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.B)));
-            this.fIndSelectedByteToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
-            this.fIndSelectedByteToolStripMenuItem.Text = "Find selected byte";
-            this.fIndSelectedByteToolStripMenuItem.Click += FindSelectedByteToolStripMenuItem_Click_1;
+            this.findSelectedByteToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("findSelectedByteToolStripMenuItem.Image");
+            this.findSelectedByteToolStripMenuItem.Name = "findSelectedByteToolStripMenuItem";
+            this.findSelectedByteToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.B)));
+            this.findSelectedByteToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
+            this.findSelectedByteToolStripMenuItem.Text = "Find selected byte";
+            this.findSelectedByteToolStripMenuItem.Click += FindSelectedByteToolStripMenuItem_Click_1;
             //
             // expandTreeToolStripMenuItem
             //
@@ -327,7 +327,7 @@ namespace Gartalia.TextViewer
             this.toolStripButtonSaveSelection.Name = "toolStripButtonSaveSelection";
             this.toolStripButtonSaveSelection.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonSaveSelection.Text = "Save Selection";
-            this.toolStripButtonSaveSelection.Click += ToolStripButton1_Click;
+            this.toolStripButtonSaveSelection.Click += ToolStripButtonSaveSelection_Click;
             //
             // toolStripSeparator1
             //
@@ -435,7 +435,7 @@ namespace Gartalia.TextViewer
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel lStatus;
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
@@ -458,7 +458,7 @@ namespace Gartalia.TextViewer
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private ViewerControl viewerControl;
         private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem fIndSelectedByteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem findSelectedByteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem openAsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveSelectionToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;

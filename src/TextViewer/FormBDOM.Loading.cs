@@ -265,14 +265,14 @@ namespace Gartalia.TextViewer
 
             // Opening files, and the whole File menu, depend on the license.
             toolStripButtonOpen.Enabled = registered;
-            fileToolStripMenuItem1.Enabled = registered;
+            fileToolStripMenuItem.Enabled = registered;
             viewerControl.Enabled = isLoaded;
 
             findBytesToolStripMenuItem.Enabled = isLoaded;
             goToLineToolStripMenuItem.Enabled = isLoaded;
             saveSelectionToolStripMenuItem.Enabled = isLoaded;
             findNextToolStripMenuItem.Enabled = isLoaded;
-            fIndSelectedByteToolStripMenuItem.Enabled = isLoaded;
+            findSelectedByteToolStripMenuItem.Enabled = isLoaded;
             expandTreeToolStripMenuItem.Enabled = isLoaded;
 
             toolStripButtonFind.Enabled = isLoaded;

@@ -274,7 +274,7 @@ namespace Gartalia.TextViewer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ToolStripButton1_Click(object? sender, EventArgs e)
+        private void ToolStripButtonSaveSelection_Click(object? sender, EventArgs e)
         {
             SaveSelection();
         }
