@@ -25,7 +25,7 @@ namespace Gartalia.TextViewer
         /// While true, tree selections caused by address or find must not replace the text
         /// selection already made.
         /// </summary>
-        private bool m_hexSelectMode;
+        private bool m_textSelectMode;
         private string m_store;
 
         private string m_findString;
@@ -125,7 +125,7 @@ namespace Gartalia.TextViewer
         private void treeBDOM_AfterSelect(object sender, TreeViewEventArgs e)
         {
             var tn = (TextNode)e.Node.Tag;
-            if (!m_hexSelectMode)
+            if (!m_textSelectMode)
             {
                 m_treeSelectMode = true;
                 // Text box offsets are relative to the root node; root at 100 and a node at 130
@@ -149,15 +149,15 @@ namespace Gartalia.TextViewer
                 return;
             // Converts the caret back to an absolute position, the inverse of the subtraction in
             // treeBDOM_AfterSelect. RootNode must be non-null here.
-            long hexbox_pos = textBox.SelectionStart + RootNode.Position;
+            long textbox_pos = textBox.SelectionStart + RootNode.Position;
 
             if (treeBDOM.Nodes.Count > 0)
             {
-                LookupBack1level(treeBDOM.Nodes, hexbox_pos);
+                LookupBack1level(treeBDOM.Nodes, textbox_pos);
             }
         }
 
-        void LookupBack1level(TreeNodeCollection treeNodes, long hexbox_pos)
+        void LookupBack1level(TreeNodeCollection treeNodes, long textbox_pos)
         {
             foreach (TreeNode childNode in treeNodes)
             {
@@ -165,12 +165,12 @@ namespace Gartalia.TextViewer
                 long tn_pos = tn.Position;
                 long tn_len = tn.Size;
                 // Half-open range: a node at 10 with size 4 covers positions 10 to 13, not 14.
-                if (tn_pos <= hexbox_pos && hexbox_pos < tn_pos + tn_len)
+                if (tn_pos <= textbox_pos && textbox_pos < tn_pos + tn_len)
                 {
                     if (childNode.Nodes.Count > 0)
                     {
                         childNode.Expand();
-                        LookupBack1level(childNode.Nodes, hexbox_pos);
+                        LookupBack1level(childNode.Nodes, textbox_pos);
                     }
                     else
                     {
@@ -181,7 +181,7 @@ namespace Gartalia.TextViewer
                         treeBDOM.Select();
                         // Selecting the node fires AfterSelect, which skips TBSel in this mode.
                         // Leaving here keeps the one-character or match selection already made.
-                        if (m_hexSelectMode)
+                        if (m_textSelectMode)
                             break;// no need to waste time, the expression will not be evaluated anyway
 
                         TBSel(tn_pos - RootNode.Position, tn_len);
@@ -203,10 +203,10 @@ namespace Gartalia.TextViewer
                 {
                     // The flag stops the tree node chosen by LookupBack from widening the
                     // one-character selection to the whole node.
-                    m_hexSelectMode = true;
+                    m_textSelectMode = true;
                     TBSel(value, 1);
                     LookupBack();
-                    m_hexSelectMode = false;
+                    m_textSelectMode = false;
                 }
             }
         }
@@ -261,7 +261,7 @@ namespace Gartalia.TextViewer
                 if (m_findString != null)
                     if (m_findString.Length > 0)
                     {
-                        m_hexSelectMode = true;
+                        m_textSelectMode = true;
                         textBox.SelectionStart = (int)m_findIndex;
                         textBox.SelectionLength = 0;
                         var index = textBox.Text.IndexOf(m_findString, (int) m_findIndex, StringComparison.Ordinal);
@@ -271,7 +271,7 @@ namespace Gartalia.TextViewer
                             if (MessageBox.Show("Cannot find any more matches. Would you like to restart from the beginning of the file?",
                                 "Find", MessageBoxButtons.YesNo) == DialogResult.No)
                             {
-                                m_hexSelectMode = false;
+                                m_textSelectMode = false;
                                 return false;
                             }
                             // Only one restart from the start per call; a second miss returns
@@ -283,7 +283,7 @@ namespace Gartalia.TextViewer
                             index = textBox.Text.IndexOf(m_findString, (int)m_findIndex, StringComparison.Ordinal);
                             if (index == -1)
                             {
-                                m_hexSelectMode = false;
+                                m_textSelectMode = false;
                                 return false;
                             }
                         }
@@ -291,7 +291,7 @@ namespace Gartalia.TextViewer
                         // "aaa" matches at 0, then 1.
                         m_findIndex = index + 1;
                         TBSel(index, m_findString.Length);
-                        m_hexSelectMode = false;
+                        m_textSelectMode = false;
                         return true;
                     }
 
