@@ -184,13 +184,13 @@ namespace Gartalia.TextViewer
                     tss.DocumentErrors.Clear();
                     if (string.IsNullOrEmpty(mime))
                     {
-                        doc = tss.LoadDocument(path, true)!;
+                        doc = tss.LoadDocument(path, true);
 
                         if (doc == null)
                         {
                             // A second attempt with the flag false runs only when the first
                             // attempt returns null.
-                            doc = tss.LoadDocument(path, false)!;
+                            doc = tss.LoadDocument(path, false);
                         }
                     }
                     else
@@ -246,7 +246,7 @@ namespace Gartalia.TextViewer
             {
                 // Any exception during loading shows an error, empties the view and reports
                 // failure.
-                ReportError("Error:" + ex.Message.ToString());
+                ReportError("Error:" + ex.Message);
                 viewerControl.Clear();
                 return false;
             }

@@ -63,8 +63,7 @@ namespace Gartalia.TextViewer
                     return;
                 }
 
-                TreeNode treenode = AddOneLevel(RootNode);
-                treeBDOM.Nodes.Add(treenode);
+                treeBDOM.Nodes.Add(AddOneLevel(RootNode));
 
                 // An empty file leaves the text box with the empty text set by Clear.
                 if (!string.IsNullOrEmpty(m_store))
@@ -89,16 +88,13 @@ namespace Gartalia.TextViewer
 
         TreeNode AddOneLevel(TextNode a_node)
         {
-            String label = a_node.Description;
-
             int idx = CodeTypeToIconId(a_node.SchemaInfo.SchemaObject.Type);
 
-            var tn = new TreeNode(label, idx, idx) { Tag = a_node };
+            var tn = new TreeNode(a_node.Description, idx, idx) { Tag = a_node };
             if (a_node.ChildNodes != null)
                 foreach (TextNode n in a_node.ChildNodes)
                 {
-                    var treenode = AddOneLevel(n);
-                    tn.Nodes.Add(treenode);
+                    tn.Nodes.Add(AddOneLevel(n));
                 }
             return tn;
         }
@@ -304,8 +300,7 @@ namespace Gartalia.TextViewer
             {
                 if (fd.ShowDialog() == DialogResult.OK)
                 {
-                    var result = fd.Offset;
-                    Address = result;
+                    Address = fd.Offset;
                 }
             }
         }

@@ -53,7 +53,7 @@ namespace Gartalia.TextViewer
                         LicenseInformation? li = Licenser.LicenseInfo;
                         if (li != null)
 						{
-							info += " to " +(li as LicenseInformation?).Value.UserName + ". License Type: " + (li as LicenseInformation?).Value.License.ToString();
+							info += " to " + li.Value.UserName + ". License Type: " + li.Value.License.ToString();
 						}
 						break;
 
